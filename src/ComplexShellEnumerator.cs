@@ -1,0 +1,30 @@
+using Microsoft.VisualC;
+using System;
+
+namespace Teigha.BoundaryRepresentation
+{
+  public sealed partial class ComplexShellEnumerator : EnumeratorBase,
+    System.Collections.Generic.IEnumerator<Shell>
+  {
+    /// <summary>
+    /// Reinterprets the handle held by UnmanagedObject as the native shell traverser; a zero handle
+    /// yields a null pointer.
+    /// </summary>
+    internal unsafe OdBrComplexShellTraverser* GetImpObj()
+    {
+      IntPtr ptr = UnmanagedObject;
+      return (OdBrComplexShellTraverser*) ptr.ToPointer();
+    }
+
+    /// <summary>
+    /// Routes the non-generic Current to the typed Current so both views return the same shell.
+    /// </summary>
+    protected override sealed object IEnumeratorCurrent
+    {
+      get
+      {
+        return Current;
+      }
+    }
+  }
+}

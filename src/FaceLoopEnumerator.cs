@@ -1,0 +1,30 @@
+using Microsoft.VisualC;
+using System;
+
+namespace Teigha.BoundaryRepresentation
+{
+  public sealed partial class FaceLoopEnumerator : EnumeratorBase,
+    System.Collections.Generic.IEnumerator<BoundaryLoop>
+  {
+    /// <summary>
+    /// Reinterprets the handle held by UnmanagedObject as the native traverser; a zero handle
+    /// yields a null pointer.
+    /// </summary>
+    internal unsafe OdBrFaceLoopTraverser* GetImpObj()
+    {
+      IntPtr ptr = UnmanagedObject;
+      return (OdBrFaceLoopTraverser*) ptr.ToPointer();
+    }
+
+    /// <summary>
+    /// Routes the non-generic Current to the typed Current so both views return the same loop.
+    /// </summary>
+    protected override sealed object IEnumeratorCurrent
+    {
+      get
+      {
+        return Current;
+      }
+    }
+  }
+}

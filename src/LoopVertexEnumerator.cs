@@ -1,0 +1,30 @@
+using Microsoft.VisualC;
+using System;
+
+namespace Teigha.BoundaryRepresentation
+{
+  public sealed partial class LoopVertexEnumerator : EnumeratorBase,
+    System.Collections.Generic.IEnumerator<Vertex>
+  {
+    /// <summary>
+    /// Reinterprets the handle held by UnmanagedObject as the native traverser; a zero handle
+    /// yields a null pointer.
+    /// </summary>
+    internal unsafe OdBrLoopVertexTraverser* GetImpObj()
+    {
+      IntPtr ptr = UnmanagedObject;
+      return (OdBrLoopVertexTraverser*) ptr.ToPointer();
+    }
+
+    /// <summary>
+    /// Routes the non-generic Current to the typed Current so both views return the same vertex.
+    /// </summary>
+    protected override sealed object IEnumeratorCurrent
+    {
+      get
+      {
+        return Current;
+      }
+    }
+  }
+}

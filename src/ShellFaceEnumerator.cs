@@ -1,0 +1,30 @@
+using Microsoft.VisualC;
+using System;
+
+namespace Teigha.BoundaryRepresentation
+{
+  public sealed partial class ShellFaceEnumerator : EnumeratorBase,
+    System.Collections.Generic.IEnumerator<Face>
+  {
+    /// <summary>
+    /// Reinterprets the handle held by UnmanagedObject as the native traverser; a zero handle
+    /// yields a null pointer.
+    /// </summary>
+    internal unsafe OdBrShellFaceTraverser* GetImpObj()
+    {
+      IntPtr ptr = UnmanagedObject;
+      return (OdBrShellFaceTraverser*) ptr.ToPointer();
+    }
+
+    /// <summary>
+    /// Routes the non-generic Current to the typed Current so both views return the same face.
+    /// </summary>
+    protected override sealed object IEnumeratorCurrent
+    {
+      get
+      {
+        return Current;
+      }
+    }
+  }
+}
