@@ -6,6 +6,19 @@ namespace Teigha.BoundaryRepresentation
   public sealed partial class EdgeLoopEnumerator : EnumeratorBase,
     System.Collections.Generic.IEnumerator<BoundaryLoop>
   {
+    public EdgeLoopEnumerator(Edge edge)
+      : base(OdBrTraverser.Create(OdBrRelation.EdgeLoop, edge.UnmanagedObject))
+    {
+    }
+
+    public unsafe BoundaryLoop Current
+    {
+      get
+      {
+        return new BoundaryLoop(GetImpObj()->Traverser.Current());
+      }
+    }
+
     /// <summary>
     /// Reinterprets the handle held by UnmanagedObject as the native traverser; a zero handle
     /// yields a null pointer.

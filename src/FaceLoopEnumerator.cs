@@ -6,6 +6,19 @@ namespace Teigha.BoundaryRepresentation
   public sealed partial class FaceLoopEnumerator : EnumeratorBase,
     System.Collections.Generic.IEnumerator<BoundaryLoop>
   {
+    public FaceLoopEnumerator(Face face)
+      : base(OdBrTraverser.Create(OdBrRelation.FaceLoop, face.UnmanagedObject))
+    {
+    }
+
+    public unsafe BoundaryLoop Current
+    {
+      get
+      {
+        return new BoundaryLoop(GetImpObj()->Traverser.Current());
+      }
+    }
+
     /// <summary>
     /// Reinterprets the handle held by UnmanagedObject as the native traverser; a zero handle
     /// yields a null pointer.

@@ -6,6 +6,19 @@ namespace Teigha.BoundaryRepresentation
   public sealed partial class LoopEdgeEnumerator : EnumeratorBase,
     System.Collections.Generic.IEnumerator<Edge>
   {
+    public LoopEdgeEnumerator(BoundaryLoop loop)
+      : base(OdBrTraverser.Create(OdBrRelation.LoopEdge, loop.UnmanagedObject))
+    {
+    }
+
+    public unsafe Edge Current
+    {
+      get
+      {
+        return new Edge(GetImpObj()->Traverser.Current());
+      }
+    }
+
     /// <summary>
     /// Reinterprets the handle held by UnmanagedObject as the native traverser; a zero handle
     /// yields a null pointer.

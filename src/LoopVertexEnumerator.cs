@@ -6,6 +6,19 @@ namespace Teigha.BoundaryRepresentation
   public sealed partial class LoopVertexEnumerator : EnumeratorBase,
     System.Collections.Generic.IEnumerator<Vertex>
   {
+    public LoopVertexEnumerator(BoundaryLoop loop)
+      : base(OdBrTraverser.Create(OdBrRelation.LoopVertex, loop.UnmanagedObject))
+    {
+    }
+
+    public unsafe Vertex Current
+    {
+      get
+      {
+        return new Vertex(GetImpObj()->Traverser.Current());
+      }
+    }
+
     /// <summary>
     /// Reinterprets the handle held by UnmanagedObject as the native traverser; a zero handle
     /// yields a null pointer.

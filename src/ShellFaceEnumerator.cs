@@ -6,6 +6,19 @@ namespace Teigha.BoundaryRepresentation
   public sealed partial class ShellFaceEnumerator : EnumeratorBase,
     System.Collections.Generic.IEnumerator<Face>
   {
+    public ShellFaceEnumerator(Shell shell)
+      : base(OdBrTraverser.Create(OdBrRelation.ShellFace, shell.UnmanagedObject))
+    {
+    }
+
+    public unsafe Face Current
+    {
+      get
+      {
+        return new Face(GetImpObj()->Traverser.Current());
+      }
+    }
+
     /// <summary>
     /// Reinterprets the handle held by UnmanagedObject as the native traverser; a zero handle
     /// yields a null pointer.

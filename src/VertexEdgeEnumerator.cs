@@ -6,6 +6,19 @@ namespace Teigha.BoundaryRepresentation
   public sealed partial class VertexEdgeEnumerator : EnumeratorBase,
     System.Collections.Generic.IEnumerator<Edge>
   {
+    public VertexEdgeEnumerator(Vertex vertex)
+      : base(OdBrTraverser.Create(OdBrRelation.VertexEdge, vertex.UnmanagedObject))
+    {
+    }
+
+    public unsafe Edge Current
+    {
+      get
+      {
+        return new Edge(GetImpObj()->Traverser.Current());
+      }
+    }
+
     /// <summary>
     /// Reinterprets the handle held by UnmanagedObject as the native traverser; a zero handle
     /// yields a null pointer.
