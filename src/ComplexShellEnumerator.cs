@@ -25,8 +25,7 @@ namespace Teigha.BoundaryRepresentation
     /// </summary>
     internal unsafe OdBrComplexShellTraverser* GetImpObj()
     {
-      IntPtr ptr = UnmanagedObject;
-      return (OdBrComplexShellTraverser*) ptr.ToPointer();
+      return (OdBrComplexShellTraverser*) UnmanagedObject.ToPointer();
     }
 
     /// <summary>

@@ -25,8 +25,7 @@ namespace Teigha.BoundaryRepresentation
     /// </summary>
     internal unsafe OdBrEdgeLoopTraverser* GetImpObj()
     {
-      IntPtr ptr = UnmanagedObject;
-      return (OdBrEdgeLoopTraverser*) ptr.ToPointer();
+      return (OdBrEdgeLoopTraverser*) UnmanagedObject.ToPointer();
     }
 
     /// <summary>

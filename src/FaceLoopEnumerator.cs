@@ -25,8 +25,7 @@ namespace Teigha.BoundaryRepresentation
     /// </summary>
     internal unsafe OdBrFaceLoopTraverser* GetImpObj()
     {
-      IntPtr ptr = UnmanagedObject;
-      return (OdBrFaceLoopTraverser*) ptr.ToPointer();
+      return (OdBrFaceLoopTraverser*) UnmanagedObject.ToPointer();
     }
 
     /// <summary>

@@ -25,8 +25,7 @@ namespace Teigha.BoundaryRepresentation
     /// </summary>
     internal unsafe OdBrLoopEdgeTraverser* GetImpObj()
     {
-      IntPtr ptr = UnmanagedObject;
-      return (OdBrLoopEdgeTraverser*) ptr.ToPointer();
+      return (OdBrLoopEdgeTraverser*) UnmanagedObject.ToPointer();
     }
 
     /// <summary>

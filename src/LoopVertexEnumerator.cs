@@ -25,8 +25,7 @@ namespace Teigha.BoundaryRepresentation
     /// </summary>
     internal unsafe OdBrLoopVertexTraverser* GetImpObj()
     {
-      IntPtr ptr = UnmanagedObject;
-      return (OdBrLoopVertexTraverser*) ptr.ToPointer();
+      return (OdBrLoopVertexTraverser*) UnmanagedObject.ToPointer();
     }
 
     /// <summary>

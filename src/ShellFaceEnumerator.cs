@@ -25,8 +25,7 @@ namespace Teigha.BoundaryRepresentation
     /// </summary>
     internal unsafe OdBrShellFaceTraverser* GetImpObj()
     {
-      IntPtr ptr = UnmanagedObject;
-      return (OdBrShellFaceTraverser*) ptr.ToPointer();
+      return (OdBrShellFaceTraverser*) UnmanagedObject.ToPointer();
     }
 
     /// <summary>

@@ -25,8 +25,7 @@ namespace Teigha.BoundaryRepresentation
     /// </summary>
     internal unsafe OdBrVertexEdgeTraverser* GetImpObj()
     {
-      IntPtr ptr = UnmanagedObject;
-      return (OdBrVertexEdgeTraverser*) ptr.ToPointer();
+      return (OdBrVertexEdgeTraverser*) UnmanagedObject.ToPointer();
     }
 
     /// <summary>
